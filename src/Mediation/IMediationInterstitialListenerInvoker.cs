@@ -1,0 +1,139 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Google.Ads.Mediation
+{
+	internal class IMediationInterstitialListenerInvoker : Java.Lang.Object, IMediationInterstitialListener
+	{
+		static IntPtr java_class_handle;
+
+		static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("com/google/ads/mediation/MediationInterstitialListener", ref java_class_handle); }
+		}
+
+		public IMediationInterstitialListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		static Delegate cb_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		static IntPtr id_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+
+		static Delegate GetOnDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_Handler ()
+		{
+			if (cb_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == null)
+				cb_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_);
+			return cb_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		}
+
+		static void n_OnDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			IMediationInterstitialListener __this = Java.Lang.Object.GetObject<IMediationInterstitialListener> (native__this, JniHandleOwnership.DoNotTransfer);
+			IMediationInterstitialAdapter p0 = Java.Lang.Object.GetObject<IMediationInterstitialAdapter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnDismissScreen (p0);
+		}
+
+		public void OnDismissScreen (IMediationInterstitialAdapter p0)
+		{
+			if (id_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == IntPtr.Zero)
+				id_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNIEnv.GetMethodID (class_ref, "onDismissScreen", "(Lcom/google/ads/mediation/MediationInterstitialAdapter;)V");
+			JNIEnv.CallVoidMethod (Handle, id_onDismissScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_, new JValue (p0));
+		}
+
+		static Delegate cb_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_;
+		static IntPtr id_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_;
+
+		static Delegate GetOnFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_Handler ()
+		{
+			if (cb_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_ == null)
+				cb_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_);
+			return cb_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_;
+		}
+
+		static void n_OnFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		{
+			IMediationInterstitialListener __this = Java.Lang.Object.GetObject<IMediationInterstitialListener> (native__this, JniHandleOwnership.DoNotTransfer);
+			IMediationInterstitialAdapter p0 = Java.Lang.Object.GetObject<IMediationInterstitialAdapter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			AdRequest.ErrorCode p1 = Java.Lang.Object.GetObject<AdRequest.ErrorCode> (native_p1, JniHandleOwnership.DoNotTransfer);
+			__this.OnFailedToReceiveAd (p0, p1);
+		}
+
+		public void OnFailedToReceiveAd (IMediationInterstitialAdapter p0, AdRequest.ErrorCode p1)
+		{
+			if (id_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_ == IntPtr.Zero)
+				id_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_ = JNIEnv.GetMethodID (class_ref, "onFailedToReceiveAd", "(Lcom/google/ads/mediation/MediationInterstitialAdapter;Lcom/google/ads/AdRequest$ErrorCode;)V");
+			JNIEnv.CallVoidMethod (Handle, id_onFailedToReceiveAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Lcom_google_ads_AdRequest_ErrorCode_, new JValue (p0), new JValue (p1));
+		}
+
+		static Delegate cb_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		static IntPtr id_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+
+		static Delegate GetOnLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_Handler ()
+		{
+			if (cb_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == null)
+				cb_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_);
+			return cb_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		}
+
+		static void n_OnLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			IMediationInterstitialListener __this = Java.Lang.Object.GetObject<IMediationInterstitialListener> (native__this, JniHandleOwnership.DoNotTransfer);
+			IMediationInterstitialAdapter p0 = Java.Lang.Object.GetObject<IMediationInterstitialAdapter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnLeaveApplication (p0);
+		}
+
+		public void OnLeaveApplication (IMediationInterstitialAdapter p0)
+		{
+			if (id_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == IntPtr.Zero)
+				id_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNIEnv.GetMethodID (class_ref, "onLeaveApplication", "(Lcom/google/ads/mediation/MediationInterstitialAdapter;)V");
+			JNIEnv.CallVoidMethod (Handle, id_onLeaveApplication_Lcom_google_ads_mediation_MediationInterstitialAdapter_, new JValue (p0));
+		}
+
+		static Delegate cb_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		static IntPtr id_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+
+		static Delegate GetOnPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_Handler ()
+		{
+			if (cb_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == null)
+				cb_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_);
+			return cb_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		}
+
+		static void n_OnPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			IMediationInterstitialListener __this = Java.Lang.Object.GetObject<IMediationInterstitialListener> (native__this, JniHandleOwnership.DoNotTransfer);
+			IMediationInterstitialAdapter p0 = Java.Lang.Object.GetObject<IMediationInterstitialAdapter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnPresentScreen (p0);
+		}
+
+		public void OnPresentScreen (IMediationInterstitialAdapter p0)
+		{
+			if (id_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == IntPtr.Zero)
+				id_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNIEnv.GetMethodID (class_ref, "onPresentScreen", "(Lcom/google/ads/mediation/MediationInterstitialAdapter;)V");
+			JNIEnv.CallVoidMethod (Handle, id_onPresentScreen_Lcom_google_ads_mediation_MediationInterstitialAdapter_, new JValue (p0));
+		}
+
+		static Delegate cb_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		static IntPtr id_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+
+		static Delegate GetOnReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_Handler ()
+		{
+			if (cb_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == null)
+				cb_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_);
+			return cb_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_;
+		}
+
+		static void n_OnReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			IMediationInterstitialListener __this = Java.Lang.Object.GetObject<IMediationInterstitialListener> (native__this, JniHandleOwnership.DoNotTransfer);
+			IMediationInterstitialAdapter p0 = Java.Lang.Object.GetObject<IMediationInterstitialAdapter> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.OnReceivedAd (p0);
+		}
+
+		public void OnReceivedAd (IMediationInterstitialAdapter p0)
+		{
+			if (id_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_ == IntPtr.Zero)
+				id_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_ = JNIEnv.GetMethodID (class_ref, "onReceivedAd", "(Lcom/google/ads/mediation/MediationInterstitialAdapter;)V");
+			JNIEnv.CallVoidMethod (Handle, id_onReceivedAd_Lcom_google_ads_mediation_MediationInterstitialAdapter_, new JValue (p0));
+		}
+	}
+}
