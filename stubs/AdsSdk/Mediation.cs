@@ -1,5 +1,6 @@
 // Stand-in for the Java ad SDK's mediation: the request, the adapter interfaces and listeners, and
 // the adapter that serves its own banner and interstitial to a mediation listener.
+using Android.Runtime;
 using android.app;
 using android.view;
 
@@ -90,26 +91,27 @@ namespace com.google.ads.mediation.admob
 
 		public void requestBannerAd (MediationBannerListener listener, Activity activity, AdMobAdapterServerParameters serverParameters, AdSize adSize, MediationAdRequest mediationAdRequest, AdMobAdapterExtras extras)
 		{
-			adView = a (activity, adSize, serverParameters.adUnitId);
-			adView.setAdListener (new BannerRelay (listener, this));
-			adView.loadAd (mediationAdRequest.adRequest);
+			adView = (AdView) JavaVM.CallVirtual (this, "a", activity, adSize, serverParameters.adUnitId);
+			JavaVM.CallVirtual (adView, "setAdListener", new BannerRelay (listener, this));
+			JavaVM.CallVirtual (adView, "loadAd", mediationAdRequest.adRequest);
 		}
 
 		public void requestInterstitialAd (MediationInterstitialListener listener, Activity activity, AdMobAdapterServerParameters serverParameters, MediationAdRequest mediationAdRequest, AdMobAdapterExtras extras)
 		{
-			interstitialAd = a (activity, serverParameters.adUnitId);
-			interstitialAd.setAdListener (new InterstitialRelay (listener, this));
-			interstitialAd.loadAd (mediationAdRequest.adRequest);
+			interstitialAd = (InterstitialAd) JavaVM.CallVirtual (this, "a", activity, serverParameters.adUnitId);
+			JavaVM.CallVirtual (interstitialAd, "setAdListener", new InterstitialRelay (listener, this));
+			JavaVM.CallVirtual (interstitialAd, "loadAd", mediationAdRequest.adRequest);
 		}
 
 		public void showInterstitial ()
 		{
-			interstitialAd.show ();
+			JavaVM.CallVirtual (interstitialAd, "show");
 		}
 
 		public void destroy ()
 		{
-			adView?.destroy ();
+			if (adView != null)
+				JavaVM.CallVirtual (adView, "destroy");
 		}
 
 		class BannerRelay : AdListener

@@ -226,8 +226,7 @@ namespace Android.Runtime
 		internal static object CallConnector (Java.Lang.Object peer, MethodInfo javaMethod, object[] args)
 		{
 			var signature = Signature (javaMethod);
-			var method = Hierarchy (peer.GetType ()).SelectMany (t => t.GetMethods (Declared))
-				.FirstOrDefault (m => m.GetCustomAttribute<RegisterAttribute> () is RegisterAttribute r && r.Name == javaMethod.Name && r.Signature == signature && !string.IsNullOrEmpty (r.Connector))
+			var method = Bound (peer.GetType (), javaMethod.Name, signature)
 				?? throw new MissingMethodException (peer.GetType ().FullName, javaMethod.Name + signature);
 			var connector = method.GetCustomAttribute<RegisterAttribute> ().Connector.Split (':', 2);
 			var handlerType = connector.Length > 1 ? Type.GetType (connector [1], true) : method.DeclaringType;
@@ -235,6 +234,45 @@ namespace Android.Runtime
 			var values = new object [] { IntPtr.Zero, peer.Handle }.Concat (args.Select (a => a is bool || a is int ? a : Ref (a))).ToArray ();
 			try {
 				return handler.DynamicInvoke (values);
+			} catch (TargetInvocationException e) {
+				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				throw;
+			}
+		}
+
+		static MethodInfo Bound (Type type, string name, string signature)
+		{
+			return Hierarchy (type).SelectMany (t => t.GetMethods (Declared))
+				.FirstOrDefault (m => m.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute r && r.Name == name && r.Signature == signature && !string.IsNullOrEmpty (r.Connector));
+		}
+
+		static object Result (object result, Type returnType)
+		{
+			if (result is IntPtr handle && !returnType.IsPrimitive)
+				return Convert (Deref (handle), returnType);
+			return result;
+		}
+
+		/// <summary>
+		/// Java-side code's call of an overridable method, as the JVM makes it on a managed
+		/// subclass's Java callable wrapper: where the object's managed peer overrides the bound
+		/// method registered under that name and signature, its connector runs the override;
+		/// otherwise the Java method runs.
+		/// </summary>
+		public static object CallVirtual (object self, string name, params object[] args)
+		{
+			var javaMethod = Classes (self.GetType ()).SelectMany (t => t.GetMethods (Declared))
+				.First (m => m.Name == name && !m.IsStatic && m.GetParameters ().Length == args.Length
+					&& m.GetParameters ().Zip (args).All (p => p.Second == null || p.First.ParameterType.IsInstanceOfType (p.Second)));
+			Java.Lang.Object peer;
+			lock (gate)
+				peers.TryGetValue (self, out peer);
+			var bound = peer == null ? null : Bound (peer.GetType (), name, Signature (javaMethod));
+			if (bound != null && Classes (peer.GetType ()).SelectMany (t => t.GetMethods (Declared))
+					.First (m => m.GetBaseDefinition () == bound.GetBaseDefinition ()).DeclaringType.GetCustomAttribute<RegisterAttribute> (false) == null)
+				return Result (CallConnector (peer, javaMethod, args), javaMethod.ReturnType);
+			try {
+				return javaMethod.Invoke (self, args);
 			} catch (TargetInvocationException e) {
 				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
 				throw;
@@ -296,10 +334,7 @@ namespace Android.Runtime
 
 			protected override object Invoke (MethodInfo targetMethod, object[] args)
 			{
-				var result = CallConnector (peer, targetMethod, args);
-				if (result is IntPtr handle && !targetMethod.ReturnType.IsPrimitive)
-					return Convert (Deref (handle), targetMethod.ReturnType);
-				return result;
+				return Result (CallConnector (peer, targetMethod, args), targetMethod.ReturnType);
 			}
 		}
 	}

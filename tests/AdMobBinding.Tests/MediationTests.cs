@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Runtime;
 using Com.Google.Ads;
+using Com.Google.Ads.Doubleclick;
 using Com.Google.Ads.Mediation;
 using Com.Google.Ads.Mediation.Admob;
 using Xunit;
@@ -33,6 +34,24 @@ namespace AdMobBinding.Tests
 			public void OnLeaveApplication (IMediationInterstitialAdapter p0) => Calls.Add (("leave", p0));
 			public void OnPresentScreen (IMediationInterstitialAdapter p0) => Calls.Add (("present", p0));
 			public void OnReceivedAd (IMediationInterstitialAdapter p0) => Calls.Add (("received", p0));
+		}
+
+		class OwnAdsAdapter : AdMobAdapter
+		{
+			public readonly List<string> AdUnitIds = new List<string> ();
+			public AdView Banner;
+
+			protected override AdView A (Activity p0, AdSize p1, string p2)
+			{
+				AdUnitIds.Add (p2);
+				return Banner = new DfpAdView (p0, p1, p2);
+			}
+
+			protected override InterstitialAd A (Activity p0, string p1)
+			{
+				AdUnitIds.Add (p1);
+				return base.A (p0, p1);
+			}
 		}
 
 		static MediationAdRequest Request ()
@@ -99,6 +118,23 @@ namespace AdMobBinding.Tests
 			JavaVM.JavaObject<com.google.ads.mediation.admob.AdMobAdapter> (adapter).getInterstitialAd ().close ();
 
 			Assert.Equal (new[] { ("received", (IMediationInterstitialAdapter) adapter), ("present", adapter), ("dismiss", adapter) }, listener.Calls);
+		}
+
+		[Fact]
+		public void JavaCallsReachTheSubclassOverridesThatMakeTheAds ()
+		{
+			var adapter = new OwnAdsAdapter ();
+			var bannerListener = new BannerListener ();
+			var interstitialListener = new InterstitialListener ();
+
+			adapter.RequestBannerAd (bannerListener, activity, new AdMobAdapterServerParameters { AdUnitId = "own-banner" }, new AdSize (320, 50), Request (), new AdMobAdapterExtras ());
+			adapter.RequestInterstitialAd (interstitialListener, activity, new AdMobAdapterServerParameters { AdUnitId = "own-interstitial" }, Request (), new AdMobAdapterExtras ());
+			adapter.ShowInterstitial ();
+
+			Assert.Equal (new[] { "own-banner", "own-interstitial" }, adapter.AdUnitIds);
+			Assert.Same (adapter.Banner, adapter.BannerView);
+			Assert.Equal (new[] { ("received", (IMediationBannerAdapter) adapter, (AdRequest.ErrorCode) null) }, bannerListener.Calls);
+			Assert.Equal (new[] { ("received", (IMediationInterstitialAdapter) adapter), ("present", adapter) }, interstitialListener.Calls);
 		}
 	}
 }
