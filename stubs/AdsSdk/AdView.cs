@@ -59,6 +59,7 @@ namespace com.google.ads
 		{
 			var setting = AdServer.customEventFor (adUnitId);
 			if (setting != null) {
+				customEvent?.destroy ();
 				customEvent = java.lang.Class.forName (setting.ClassName).newInstance<CustomEventBanner> ();
 				var relay = new CustomEventRelay (this, () => adListener, () => ready = true);
 				customEvent.requestBannerAd (relay, context as Activity, setting.Label, setting.Parameter, adSize, new MediationAdRequest (request), null);

@@ -34,6 +34,7 @@ namespace com.google.ads
 		{
 			var setting = AdServer.customEventFor (adUnitId);
 			if (setting != null) {
+				customEvent?.destroy ();
 				customEvent = java.lang.Class.forName (setting.ClassName).newInstance<CustomEventInterstitial> ();
 				var relay = new CustomEventRelay (this, () => adListener, () => ready = true);
 				customEvent.requestInterstitialAd (relay, activity, setting.Label, setting.Parameter, new MediationAdRequest (request), null);

@@ -41,6 +41,7 @@ namespace AdMobBinding.Tests
 		public ICustomEventInterstitialListener Listener;
 		public (string, string) Request;
 		public bool Shown;
+		public bool Destroyed;
 
 		public InterstitialEvent ()
 		{
@@ -60,6 +61,7 @@ namespace AdMobBinding.Tests
 
 		public void Destroy ()
 		{
+			Destroyed = true;
 		}
 	}
 
@@ -94,8 +96,11 @@ namespace AdMobBinding.Tests
 			Assert.Equal (new[] { "receive", "present", "dismiss", "leave", "failed NO_FILL" }, events.ConvertAll (e => e.Item1));
 			Assert.All (events, e => Assert.Equal ((adView, adView), (e.Item2, e.Item3)));
 
-			adView.Destroy ();
+			adView.LoadAd (new AdRequest ());
 			Assert.True (customEvent.Destroyed);
+			Assert.NotSame (customEvent, BannerEvent.Last);
+			adView.Destroy ();
+			Assert.True (BannerEvent.Last.Destroyed);
 		}
 
 		[Fact]
@@ -116,6 +121,8 @@ namespace AdMobBinding.Tests
 			Assert.True (ad.IsReady);
 			ad.Show ();
 			Assert.True (customEvent.Shown);
+			ad.LoadAd (new AdRequest ());
+			Assert.True (customEvent.Destroyed);
 		}
 	}
 }
