@@ -213,8 +213,7 @@ namespace Com.Google.Ads.Mediation.Admob
 			var p1 = GetObject<Com.Google.Ads.AdSize> (native_p1, JniHandleOwnership.DoNotTransfer);
 			var p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 			// The returned AdView becomes a new local reference owned by the Java caller.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.A (p0, p1, p2));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.A (p0, p1, p2));
 		}
 
 		static Delegate GetA_Landroid_app_Activity_Lcom_google_ads_AdSize_Ljava_lang_String_Handler ()
@@ -254,8 +253,7 @@ namespace Com.Google.Ads.Mediation.Admob
 			var __this = GetObject<Com.Google.Ads.Mediation.Admob.AdMobAdapter> (native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = GetObject<global::Android.App.Activity> (native_p0, JniHandleOwnership.DoNotTransfer);
 			var p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.A (p0, p1));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.A (p0, p1));
 		}
 
 		static Delegate GetA_Landroid_app_Activity_Ljava_lang_String_Handler ()
